@@ -30,11 +30,11 @@ namespace DentalNationalInsurancePlan
         /// Full result list. The grid shows either this or m_filteredList, and a sort with no
         /// filter reorders this list itself.
         /// </summary>
-        private List<DenilDataModel> m_dataGridBindingList;
+        private List<DenipDataModel> m_dataGridBindingList;
         /// <summary>
         /// Holds the same list as m_dataGridBindingList while no filter is active.
         /// </summary>
-        private List<DenilDataModel> m_filteredList = null;
+        private List<DenipDataModel> m_filteredList = null;
         private string sDateOfAttendance = null;
         /// <summary>
         /// Mirrors cbShowAllFieldValue and is passed to the row builder on each calculation.
