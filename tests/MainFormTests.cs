@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Windows.Forms;
 
 using Aniko.ADGV;
-using DentalNationalInsurancePlan;
 using Xunit;
 
 namespace DentalNationalInsurancePlan.Tests
