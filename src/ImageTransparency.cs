@@ -26,9 +26,11 @@ namespace DentalNationalInsurancePlan
                 {
                     ColorMatrix colormatrix = new ColorMatrix();
                     colormatrix.Matrix33 = opacity;
-                    ImageAttributes imgAttribute = new ImageAttributes();
-                    imgAttribute.SetColorMatrix(colormatrix, ColorMatrixFlag.Default, ColorAdjustType.Bitmap);
-                    graphics.DrawImage(image, new Rectangle(0, 0, resultTmp.Width, resultTmp.Height), 0, 0, image.Width, image.Height, GraphicsUnit.Pixel, imgAttribute);
+                    using (ImageAttributes imgAttribute = new ImageAttributes())
+                    {
+                        imgAttribute.SetColorMatrix(colormatrix, ColorMatrixFlag.Default, ColorAdjustType.Bitmap);
+                        graphics.DrawImage(image, new Rectangle(0, 0, resultTmp.Width, resultTmp.Height), 0, 0, image.Width, image.Height, GraphicsUnit.Pixel, imgAttribute);
+                    }
                 }
                 return resultTmp;
             }

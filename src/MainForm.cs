@@ -40,6 +40,11 @@ namespace DentalNationalInsurancePlan
         /// Mirrors cbShowAllFieldValue and is passed to the row builder on each calculation.
         /// </summary>
         bool isAllDates = false;
+        /// <summary>
+        /// Grid fonts, made once and shared by every column of each rebind.
+        /// </summary>
+        private readonly Font cellFont = new Font("Microsoft Sans Serif", 11, GraphicsUnit.Pixel);
+        private readonly Font headerFont = new Font("Microsoft Sans Serif", 12, FontStyle.Bold);
 
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.GroupBox gbInput;
@@ -405,9 +410,9 @@ namespace DentalNationalInsurancePlan
                 {
                     // Cells are 11 pixels and headers 12 points, so the two sizes do not scale
                     // alike.
-                    column.DefaultCellStyle.Font = new Font("Microsoft Sans Serif", 11, GraphicsUnit.Pixel);
+                    column.DefaultCellStyle.Font = cellFont;
                     column.DefaultCellStyle.BackColor = Color.Ivory;
-                    column.HeaderCell.Style.Font = new Font("Microsoft Sans Serif", 12, FontStyle.Bold); ;
+                    column.HeaderCell.Style.Font = headerFont;
                 }
 
                 string[] sAttendatnceDateTemplate = denil.GetAttendanceDateTemplate();
