@@ -78,11 +78,10 @@ namespace DentalNationalInsurancePlan
 
             #region Create Flag clickable photos
             PictureBox pictureBoxEng_ = new PictureBox();
-            pictureBoxEng_.Width = (int)100;
-            pictureBoxEng_.Height = (int)100;
-            Bitmap orgificalBoxEng = new Bitmap(Resources.usa);
+            pictureBoxEng_.Width = 100;
+            pictureBoxEng_.Height = 100;
             pictureBoxEng_.Dock = DockStyle.Fill;
-            pictureBoxEng_.Image = orgificalBoxEng;
+            pictureBoxEng_.Image = new Bitmap(Resources.usa);
             pictureBoxEng_.SizeMode = PictureBoxSizeMode.Zoom;
             // Clicks land on this inner picture, which covers its docked host, so the handler is
             // attached here as well.
@@ -90,11 +89,10 @@ namespace DentalNationalInsurancePlan
             pictureBoxEng.Controls.Add(pictureBoxEng_);
 
             PictureBox pictureBoxGer_ = new PictureBox();
-            pictureBoxGer_.Width = (int)100;
-            pictureBoxGer_.Height = (int)100;
-            Bitmap orgificalBoxGer = new Bitmap(Resources.german);
+            pictureBoxGer_.Width = 100;
+            pictureBoxGer_.Height = 100;
             pictureBoxGer_.Dock = DockStyle.Fill;
-            pictureBoxGer_.Image = orgificalBoxGer;
+            pictureBoxGer_.Image = new Bitmap(Resources.german);
             pictureBoxGer_.SizeMode = PictureBoxSizeMode.Zoom;
             pictureBoxGer_.MouseClick += new MouseEventHandler(pictureBoxGer_Click);
             pictureBoxGer.Controls.Add(pictureBoxGer_);
@@ -320,9 +318,7 @@ namespace DentalNationalInsurancePlan
         private string GetStringBetweenChars(string input, char startChar, char endChar)
         {
             var arr = input.Split(startChar, endChar);
-            var result = arr[1];
-
-            return result;
+            return arr[1];
         }
         #endregion
 
@@ -352,9 +348,7 @@ namespace DentalNationalInsurancePlan
         #region Filter convertion to valid Dynamic LINQ
         private string FilterStringConverter(string filter)
         {
-            string sFilter = denil.FilterStringConverter(filter);
-
-            return sFilter;
+            return denil.FilterStringConverter(filter);
         }
         #endregion
 
