@@ -65,9 +65,9 @@ namespace DentalNationalInsurancePlan
                 // Fully transparent pixels are skipped; scaling them would leave them at 0 anyway.
                 if (argbBuffer[i + bytesPerPixel - 1] != 0)
                 {
-                    int valOffest = bytesPerPixel - 1;
+                    int alphaOffset = bytesPerPixel - 1;
                     // Example: alpha 255 at opacity 0.2 becomes 51.
-                    argbBuffer[i + valOffest] = (byte)(argbBuffer[i + valOffest] * opacity);
+                    argbBuffer[i + alphaOffset] = (byte)(argbBuffer[i + alphaOffset] * opacity);
                 }
             }
 

@@ -120,8 +120,8 @@ namespace DentalNationalInsurancePlan
         #region KeyPress Form Handling
         private void MainForm_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // 27 is Escape; KeyPreview lets the form see it before the focused control.
-            if (e.KeyChar == 27)
+            // KeyPreview lets the form see Escape before the focused control.
+            if (e.KeyChar == (char)Keys.Escape)
             {
                 this.Close();
             }
@@ -281,19 +281,19 @@ namespace DentalNationalInsurancePlan
                 if (string.IsNullOrEmpty(this.anikoADGV.SortString))
                     return;
 
-                //Sortromg value
-                var sArr = this.anikoADGV.SortString.Replace("[", "").Replace("]", "");
+                //Sorting value
+                var sSort = this.anikoADGV.SortString.Replace("[", "").Replace("]", "");
 
                 if (string.IsNullOrEmpty(this.anikoADGV.FilterString))
                 {
-                    m_dataGridBindingList = m_dataGridBindingList.OrderBy(sArr).ToList();
+                    m_dataGridBindingList = m_dataGridBindingList.OrderBy(sSort).ToList();
                     this.anikoADGV.DataSource = m_dataGridBindingList;
                 }
                 else
                 {
                     // Only the filtered view is reordered; clearing the filter later shows the
                     // full list in its previous order.
-                    m_filteredList = m_filteredList.OrderBy(sArr).ToList();
+                    m_filteredList = m_filteredList.OrderBy(sSort).ToList();
                     this.anikoADGV.DataSource = m_filteredList;
                 }
             }
@@ -409,18 +409,18 @@ namespace DentalNationalInsurancePlan
                     column.HeaderCell.Style.Font = headerFont;
                 }
 
-                string[] sAttendatnceDateTemplate = denil.GetAttendanceDateTemplate();
+                string[] sAttendanceDateTemplate = denil.GetAttendanceDateTemplate();
                 // Expects at least eight columns and seven template entries. Exceptions are
                 // swallowed, so a shorter set stops styling here and skips the autosizing and
                 // header colour below.
                 this.anikoADGV.Columns[0].HeaderText = resman.GetString("ID", cinfo);
-                this.anikoADGV.Columns[1].HeaderText = sAttendatnceDateTemplate[0];
-                this.anikoADGV.Columns[2].HeaderText = sAttendatnceDateTemplate[1];
-                this.anikoADGV.Columns[3].HeaderText = sAttendatnceDateTemplate[2];
-                this.anikoADGV.Columns[4].HeaderText = sAttendatnceDateTemplate[3];
-                this.anikoADGV.Columns[5].HeaderText = sAttendatnceDateTemplate[4];
-                this.anikoADGV.Columns[6].HeaderText = sAttendatnceDateTemplate[5];
-                this.anikoADGV.Columns[7].HeaderText = sAttendatnceDateTemplate[6];
+                this.anikoADGV.Columns[1].HeaderText = sAttendanceDateTemplate[0];
+                this.anikoADGV.Columns[2].HeaderText = sAttendanceDateTemplate[1];
+                this.anikoADGV.Columns[3].HeaderText = sAttendanceDateTemplate[2];
+                this.anikoADGV.Columns[4].HeaderText = sAttendanceDateTemplate[3];
+                this.anikoADGV.Columns[5].HeaderText = sAttendanceDateTemplate[4];
+                this.anikoADGV.Columns[6].HeaderText = sAttendanceDateTemplate[5];
+                this.anikoADGV.Columns[7].HeaderText = sAttendanceDateTemplate[6];
 
                 this.anikoADGV.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
                 this.anikoADGV.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders;
